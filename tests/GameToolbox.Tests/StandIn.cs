@@ -34,6 +34,7 @@ internal static class StandIn
             stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
         }
         stubs = Path.Combine(stubs, "stubs");
+        Directory.CreateDirectory(Home);
         foreach (var entry in new DirectoryInfo(Home).GetFileSystemInfos().Where(e => !e.Name.StartsWith(".")))
         {
             Delete(entry.FullName);
