@@ -203,6 +203,8 @@ public sealed class MainForm : System.Windows.Forms.Form
                                                                  new[] {'#'});
                                                          for (int c = 0; c < lines.Length; c++)
                                                          {
+                                                             if ((c == lines.Length - 1) && (lines[c] == string.Empty))
+                                                                 continue;
                                                              file.WriteLine(lines[c]);
                                                          }
 
@@ -2201,15 +2203,12 @@ public sealed class MainForm : System.Windows.Forms.Form
                     }
 
                     StreamWriter file = new StreamWriter(tbPath.Text + StringResolver.LookupString(1337857783), false, Encoding.Default);
-                    // Every '#' piece is written with WriteLine and the empty last piece is not
-                    // skipped. When the text ends in '#', the file gains a trailing blank line on
-                    // each run.
                     var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337856151), StringResolver.LookupString(1337853047));
                     var lines = text1.Split(new[] {'#'});
-                    // Unlike the other rewrite loops, this one writes every piece, including an
-                    // empty last one.
                     for (int c = 0; c < lines.Length; c++)
                     {
+                        if ((c == lines.Length - 1) && (lines[c] == string.Empty))
+                            continue;
                         file.WriteLine(lines[c]);
                     }
 

@@ -30,8 +30,10 @@ public class JobTests
         form.Field<NumericUpDown>("numDefaultLoadbalaceThreads").Value = 4;
 
         Assert.Equal(new[] { Message["complete"] }, form.Press("btnDownloadSceneXml"));
-        var counts = Regex.Matches(Read(Game("data/config/loadbalance.xml")), "<thread_count>(\\d+)</thread_count>");
+        var config = Read(Game("data/config/loadbalance.xml"));
+        var counts = Regex.Matches(config, "<thread_count>(\\d+)</thread_count>");
         Assert.Equal(Enumerable.Repeat("4", 10), counts.Cast<Match>().Select(m => m.Groups[1].Value));
+        Assert.EndsWith("</loadbalance>\n", config);
         form.Dispose();
     }
 
@@ -52,9 +54,11 @@ public class JobTests
         form.Field<NumericUpDown>("numMaxLoadbalanceThreads").Value = 3000;
 
         Assert.Equal(new[] { Message["complete"] }, form.Press("btnApplyMaxLoadbalanceThreads"));
-        var limits = Regex.Matches(Read(Game("data/config/loadbalance.xml")), "<limit>(\\d+)</limit>");
+        var config = Read(Game("data/config/loadbalance.xml"));
+        var limits = Regex.Matches(config, "<limit>(\\d+)</limit>");
         Assert.Equal(new[] { "3000", "3000", "3000", "3000", "3000", "3000", "3000", "3000", "1250", "100" },
             limits.Cast<Match>().Select(m => m.Groups[1].Value));
+        Assert.EndsWith("</loadbalance>\n", config);
         form.Dispose();
     }
 
