@@ -42,14 +42,14 @@ public sealed class ConfigFile
 			// read the ini file
 			string[] currentLine = new string[2];
 			string line = string.Empty;
-			StreamReader sr = new StreamReader(path);
+			using (StreamReader sr = new StreamReader(path))
 			while (!sr.EndOfStream)
 			{
 				line = sr.ReadLine().Trim();
 				if(!string.IsNullOrEmpty(line) && !line.StartsWith(@";", StringComparison.CurrentCulture) && !line.StartsWith(@"[", StringComparison.CurrentCulture))
 				{
 					currentLine = line.Split(new char[]{ '=' }, 2);
-					if (!configSection.ContainsKey(currentLine[0]) && currentLine.Length == 2) {
+					if (!configSection.ContainsKey(currentLine[0].ToLower()) && currentLine.Length == 2) {
 						configSection.Add(currentLine[0].ToLower(), currentLine[1]);
 					}
 				}
@@ -57,12 +57,11 @@ public sealed class ConfigFile
 				{
 					// hit the custom config section
 					currentLine = line.Substring(1).Trim().Split(new char[]{ '=' }, 2, StringSplitOptions.RemoveEmptyEntries);
-	                if (!customSection.ContainsKey(currentLine[0]) && currentLine.Length == 2) {
+	                if (!customSection.ContainsKey(currentLine[0].ToLower()) && currentLine.Length == 2) {
 	                    customSection.Add(currentLine[0].ToLower(), currentLine[1]);
 	                }
 				}
 			}
-			sr.Close();
 		}
 		else
 		{

@@ -1418,8 +1418,6 @@ public sealed class MainForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    // changed stays true only when both markers are found. A later miss clears it,
-                    // but a later hit never sets it back.
                     changed = false;
                 }
 
@@ -1428,12 +1426,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 {
                     end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337852947), start);
                     LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start), secondReplacement);
-                }
-                else
-                {
-                    // The file is rewritten below even when neither marker was found. In that case
-                    // the user still gets nothingDoneText.
-                    changed = false;
+                    changed = true;
                 }
 
                 // This write happens whenever the file exists, whatever changed is.

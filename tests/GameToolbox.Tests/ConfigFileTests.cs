@@ -24,6 +24,15 @@ public class ConfigFileTests
     }
 
     [Fact]
+    public void AKeyRepeatedInOtherLetterCaseKeepsTheFirstValue()
+    {
+        var ini = new ConfigFile(WriteIni("language=1031", "Language=1033", "[mode=old", "[Mode=new"));
+
+        Assert.Equal("1031", ini.GetValue("language"));
+        Assert.Equal("old", ini.GetDisabledValue("mode"));
+    }
+
+    [Fact]
     public void SetValueChangesOnlyAnExistingKey()
     {
         var path = WriteIni("Language=1033");

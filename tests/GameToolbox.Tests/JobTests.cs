@@ -170,6 +170,18 @@ public class JobTests
     }
 
     [Fact]
+    public void RestoringAPreLoaderFileWithOneBlockSaysItChanged()
+    {
+        var form = Start();
+        var file = Game("data/preload.xml");
+        File.WriteAllText(file, "<startup>\r\n  <block id=\"graphics\"><preload>true</preload></block>\r\n</startup>\r\n");
+
+        Assert.Equal(new[] { Message["complete"] }, form.Press("btnRestoreGeneratorDatXml"));
+        Assert.Contains("<block id=\"graphics\"><preload>false</preload></block>", Read(file));
+        form.Dispose();
+    }
+
+    [Fact]
     public void APreLoaderMarkerAtTheStartCountsAsAMiss()
     {
         var form = Start();
