@@ -64,60 +64,60 @@ public sealed class UiTranslator
     /// </summary>
     public void TranslateControls(Control.ControlCollection controls)
     {
-        string str = string.Empty;
+        string text = string.Empty;
         foreach (Control control in controls)
         {
-            string key;
-            if ((key = control.GetType().ToString()) != null)
+            string typeName;
+            if ((typeName = control.GetType().ToString()) != null)
             {
-                int num;
+                int kind;
                 // The type-name table is built once and shared by all instances.
                 if (controlKinds == null)
                 {
-                    Dictionary<string, int> dictionary2 = new Dictionary<string, int>(11);
-                    dictionary2.Add(StringResolver.LookupString(1337856534), 0);
-                    dictionary2.Add(StringResolver.LookupString(1337856629), 1);
-                    dictionary2.Add(StringResolver.LookupString(1337856594), 2);
-                    dictionary2.Add(StringResolver.LookupString(1337863614), 3);
-                    dictionary2.Add(StringResolver.LookupString(1337863580), 4);
-                    dictionary2.Add(StringResolver.LookupString(1337863672), 5);
-                    dictionary2.Add(StringResolver.LookupString(1337863458), 6);
-                    dictionary2.Add(StringResolver.LookupString(1337863439), 7);
-                    dictionary2.Add(StringResolver.LookupString(1337863539), 8);
-                    dictionary2.Add(StringResolver.LookupString(1337863518), 9);
-                    dictionary2.Add(StringResolver.LookupString(1337863303), 10);
-                    controlKinds = dictionary2;
+                    Dictionary<string, int> kinds = new Dictionary<string, int>(11);
+                    kinds.Add(StringResolver.LookupString(1337856534), 0);
+                    kinds.Add(StringResolver.LookupString(1337856629), 1);
+                    kinds.Add(StringResolver.LookupString(1337856594), 2);
+                    kinds.Add(StringResolver.LookupString(1337863614), 3);
+                    kinds.Add(StringResolver.LookupString(1337863580), 4);
+                    kinds.Add(StringResolver.LookupString(1337863672), 5);
+                    kinds.Add(StringResolver.LookupString(1337863458), 6);
+                    kinds.Add(StringResolver.LookupString(1337863439), 7);
+                    kinds.Add(StringResolver.LookupString(1337863539), 8);
+                    kinds.Add(StringResolver.LookupString(1337863518), 9);
+                    kinds.Add(StringResolver.LookupString(1337863303), 10);
+                    controlKinds = kinds;
                 }
-                if (controlKinds.TryGetValue(key, out num))
+                if (controlKinds.TryGetValue(typeName, out kind))
                 {
-                    switch (num)
+                    switch (kind)
                     {
                         case 0:
-                            str = this.GetControlText(control.Name);
+                            text = this.GetControlText(control.Name);
                             // An empty or missing translation keeps the text set in the designer.
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             break;
 
                         case 1:
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             break;
 
                         case 2:
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             // This kind both takes a text and recurses into its child controls.
                             this.TranslateControls(control.Controls);
                             break;
 
                         case 3:
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             break;
 
                         case 4:
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             break;
 
                         case 5:
@@ -126,8 +126,8 @@ public sealed class UiTranslator
 
                         case 6:
                         {
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             this.TranslateControls(control.Controls);
                             break;
                         }
@@ -144,8 +144,8 @@ public sealed class UiTranslator
                             break;
                         }
                         case 9:
-                            str = this.GetControlText(control.Name);
-                            control.Text = string.IsNullOrEmpty(str) ? control.Text : str;
+                            text = this.GetControlText(control.Name);
+                            control.Text = string.IsNullOrEmpty(text) ? control.Text : text;
                             break;
 
                         case 10:
@@ -159,7 +159,7 @@ public sealed class UiTranslator
 
     private void TranslateMenuItems(ToolStripItemCollection items)
     {
-        string str = string.Empty;
+        string text = string.Empty;
         foreach (ToolStripItem entry in items)
         {
             // Separators and other non-menu items are skipped together with any sub-items.
@@ -168,8 +168,8 @@ public sealed class UiTranslator
             {
                 continue;
             }
-            str = this.GetControlText(item.Name);
-            item.Text = string.IsNullOrEmpty(str) ? item.Text : str;
+            text = this.GetControlText(item.Name);
+            item.Text = string.IsNullOrEmpty(text) ? item.Text : text;
             this.TranslateMenuItems(item.DropDownItems);
         }
     }
@@ -182,21 +182,21 @@ public sealed class UiTranslator
         {
             if (node.NodeType == XmlNodeType.Element)
             {
-                string str;
-                if ((str = node.Name) == null)
+                string name;
+                if ((name = node.Name) == null)
                 {
                     continue;
                 }
-                if (!(str == StringResolver.LookupString(1337863398)))
+                if (!(name == StringResolver.LookupString(1337863398)))
                 {
-                    if (str == StringResolver.LookupString(1337863400))
+                    if (name == StringResolver.LookupString(1337863400))
                     {
                         // A duplicate name throws ArgumentException and a missing attribute throws
                         // NullReferenceException. Either one aborts the constructor.
                         this.formTexts.Add(node.Attributes[StringResolver.LookupString(1337863373)].Value.ToLower(), node.InnerText);
                         continue;
                     }
-                    if (str == StringResolver.LookupString(1337863419))
+                    if (name == StringResolver.LookupString(1337863419))
                     {
                         this.controlTexts.Add(node.Attributes[StringResolver.LookupString(1337863380)].Value.ToLower(), node.InnerText);
                     }
