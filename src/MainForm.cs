@@ -163,7 +163,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         btnDownloadSceneXml.Click += delegate
                                          {
                                              var done = false;
-                                             var LoadBalanceThread = string.Empty;
+                                             var content = string.Empty;
 
                                              if (Directory.Exists(tbPath.Text))
                                              {
@@ -174,33 +174,28 @@ public sealed class MainForm : System.Windows.Forms.Form
                                                          var reader = new StreamReader(
                                                              tbPath.Text + StringResolver.LookupString(1337857783),
                                                              Encoding.Default);
-                                                         LoadBalanceThread = reader.ReadToEnd();
+                                                         content = reader.ReadToEnd();
                                                          reader.Close();
 
                                                          var value = numDefaultLoadbalaceThreads.Value.ToString();
                                                          var newValue = StringResolver.LookupString(1337857540) + value +
                                                                         StringResolver.LookupString(1337857566);
 
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337857755), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337857655), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337857616), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856441), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856482), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856459), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856308), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856285), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856326), newValue);
-                                                         LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856175), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337857755), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337857655), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337857616), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856441), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856482), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856459), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856308), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856285), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856326), newValue);
+                                                         content = content.Replace(StringResolver.LookupString(1337856175), newValue);
 
                                                          StreamWriter file = new StreamWriter(
                                                              tbPath.Text + StringResolver.LookupString(1337857783), false,
                                                              Encoding.Default);
-                                                         var text1 =
-                                                             LoadBalanceThread.Replace(StringResolver.LookupString(1337856151),
-                                                                                       StringResolver.LookupString(1337853047));
-                                                         var lines =
-                                                             text1.Split(
-                                                                 new[] {'#'});
+                                                         var lines = content.Replace(StringResolver.LookupString(1337856151), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                                                          for (int c = 0; c < lines.Length; c++)
                                                          {
                                                              if ((c == lines.Length - 1) && (lines[c] == string.Empty))
@@ -933,7 +928,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             {
                 var done = false;
                 var changed = false;
-                var LoadBalanceThread = string.Empty;
+                var content = string.Empty;
                 var start = 0;
                 var end = 0;
                 var replacement = StringResolver.LookupString(1337853055);
@@ -950,19 +945,18 @@ public sealed class MainForm : System.Windows.Forms.Form
                     else
                     {
                         var reader = new StreamReader(tbPath.Text + StringResolver.LookupString(1337853180), Encoding.Default);
-                        LoadBalanceThread = reader.ReadToEnd();
+                        content = reader.ReadToEnd();
                         reader.Close();
 
-                        start = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853865));
+                        start = content.IndexOf(StringResolver.LookupString(1337853865));
                         if (start > 0)
                         {
-                            end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853834), start);
-                            LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start), replacement);
+                            end = content.IndexOf(StringResolver.LookupString(1337853834), start);
+                            content = content.Replace(content.Substring(start, end - start), replacement);
                             changed = true;
 
                             StreamWriter file = new StreamWriter(tbPath.Text + StringResolver.LookupString(1337853180), false, Encoding.Default);
-                            var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047));
-                            var lines = text1.Split(new[] {'#'});
+                            var lines = content.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                             for (int c = 0; c < lines.Length; c++)
                             {
                                 if ((c == lines.Length - 1) && (lines[c] == string.Empty))
@@ -1313,7 +1307,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         var done = false;
         var changed = false;
-        var LoadBalanceThread = string.Empty;
+        var content = string.Empty;
         var start = 0;
         var end = 0;
         var replacement = StringResolver.LookupString(1337853109);
@@ -1330,25 +1324,24 @@ public sealed class MainForm : System.Windows.Forms.Form
             else
             {
                 var reader = new StreamReader(tbPath.Text + StringResolver.LookupString(1337853180), Encoding.Default);
-                LoadBalanceThread = reader.ReadToEnd();
+                content = reader.ReadToEnd();
                 reader.Close();
 
-                start = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337852983));
+                start = content.IndexOf(StringResolver.LookupString(1337852983));
                 // The block is replaced only when the start marker sits past index 0. Otherwise
                 // the file is not written at all.
                 if (start > 0)
                 {
                     // The end marker is searched from start, so the cut spans the start marker up
                     // to but not including the end marker.
-                    end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337852947), start);
+                    end = content.IndexOf(StringResolver.LookupString(1337852947), start);
                     // Replace swaps every copy of the cut text in the file, not only the one at
                     // start.
-                    LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start), replacement);
+                    content = content.Replace(content.Substring(start, end - start), replacement);
                     changed = true;
 
                     StreamWriter file = new StreamWriter(tbPath.Text + StringResolver.LookupString(1337853180), false, Encoding.Default);
-                    var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047));
-                    var lines = text1.Split(new[] {'#'});
+                    var lines = content.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                     for (int c = 0; c < lines.Length; c++)
                     {
                         // Skipping an empty last piece keeps repeated runs from adding a blank
@@ -1386,7 +1379,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         var done = false;
         var changed = false;
-        var LoadBalanceThread = string.Empty;
+        var content = string.Empty;
         var start = 0;
         var end = 0;
         var firstReplacement = StringResolver.LookupString(1337853924);
@@ -1404,16 +1397,16 @@ public sealed class MainForm : System.Windows.Forms.Form
             else
             {
                 var reader = new StreamReader(tbPath.Text + StringResolver.LookupString(1337853180), Encoding.Default);
-                LoadBalanceThread = reader.ReadToEnd();
+                content = reader.ReadToEnd();
                 reader.Close();
 
                 // The first marker decides whether the first block is replaced. As in the other
                 // handlers, a hit at index 0 counts as a miss.
-                start = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853865));
+                start = content.IndexOf(StringResolver.LookupString(1337853865));
                 if (start > 0)
                 {
-                    end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853834), start);
-                    LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start), firstReplacement);
+                    end = content.IndexOf(StringResolver.LookupString(1337853834), start);
+                    content = content.Replace(content.Substring(start, end - start), firstReplacement);
                     changed = true;
                 }
                 else
@@ -1421,18 +1414,17 @@ public sealed class MainForm : System.Windows.Forms.Form
                     changed = false;
                 }
 
-                start = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337852983));
+                start = content.IndexOf(StringResolver.LookupString(1337852983));
                 if (start > 0)
                 {
-                    end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337852947), start);
-                    LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start), secondReplacement);
+                    end = content.IndexOf(StringResolver.LookupString(1337852947), start);
+                    content = content.Replace(content.Substring(start, end - start), secondReplacement);
                     changed = true;
                 }
 
                 // This write happens whenever the file exists, whatever changed is.
                 StreamWriter file = new StreamWriter(tbPath.Text + StringResolver.LookupString(1337853180), false, Encoding.Default);
-                var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047));
-                var lines = text1.Split(new[] {'#'});
+                var lines = content.Replace(StringResolver.LookupString(1337853024), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                 for (int c = 0; c < lines.Length; c++)
                 {
                     if ((c == lines.Length - 1) && (lines[c] == string.Empty))
@@ -1468,7 +1460,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private bool RequestBadNames(string directory, bool previous)
     {
         bool done = false;
-        string LoadBalanceThread = string.Empty;
+        string content = string.Empty;
         int start = 0;
         int end = 0;
 
@@ -1481,14 +1473,14 @@ public sealed class MainForm : System.Windows.Forms.Form
                     && (File.Exists(directory + StringResolver.LookupString(1337853799))))
                 {
                     var reader = new StreamReader(directory + StringResolver.LookupString(1337853799), Encoding.Default);
-                    LoadBalanceThread = reader.ReadToEnd();
+                    content = reader.ReadToEnd();
                     reader.Close();
 
                     var value = numUniquePeopleOnlyXml.Value.ToString();
-                    start = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853808) + value + StringResolver.LookupString(1337853760));
+                    start = content.IndexOf(StringResolver.LookupString(1337853808) + value + StringResolver.LookupString(1337853760));
                     // The end search starts 12 characters past the match, so the closing token is
                     // looked for after the opening text and not inside it.
-                    end = LoadBalanceThread.IndexOf(StringResolver.LookupString(1337853783), start + 12);
+                    end = content.IndexOf(StringResolver.LookupString(1337853783), start + 12);
 
                     // A match at index 0 counts as not found, the same as -1, so such an entry is
                     // appended rather than rewritten.
@@ -1497,26 +1489,25 @@ public sealed class MainForm : System.Windows.Forms.Form
                         // The cut runs from start through the first character of the closing token
                         // (end - start + 1). The whole entry is then rebuilt with the current
                         // replacementText. Example: start 40 and end 90 cut 51 characters.
-                        LoadBalanceThread = LoadBalanceThread.Replace(LoadBalanceThread.Substring(start, end - start + 1),
-                                                                      StringResolver.LookupString(1337853808) + value +
-                                                                      StringResolver.LookupString(1337853760) + replacementText +
-                                                                      StringResolver.LookupString(1337853783));
+                        content = content.Replace(content.Substring(start, end - start + 1),
+                                                  StringResolver.LookupString(1337853808) + value +
+                                                  StringResolver.LookupString(1337853760) + replacementText +
+                                                  StringResolver.LookupString(1337853783));
                     }
                     else
                     {
                         // With no existing entry for this number, a new one is appended to the end
                         // of the text. Each click then adds at most one entry per number.
-                        LoadBalanceThread = LoadBalanceThread + StringResolver.LookupString(1337853808) + value +
-                                            StringResolver.LookupString(1337853760) + replacementText +
-                                            StringResolver.LookupString(1337853783);
+                        content = content + StringResolver.LookupString(1337853808) + value +
+                                  StringResolver.LookupString(1337853760) + replacementText +
+                                  StringResolver.LookupString(1337853783);
                     }
 
                     StreamWriter file = new StreamWriter(directory + StringResolver.LookupString(1337853799), false, Encoding.Default);
                     // After this replacement the text is split on '#', and each piece is written
                     // as its own line. Every '#' therefore becomes a line break. An empty last
                     // piece is skipped so the file does not grow by one blank line on each run.
-                    var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337853791), StringResolver.LookupString(1337853047));
-                    var lines = text1.Split(new[] {'#'});
+                    var lines = content.Replace(StringResolver.LookupString(1337853791), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                     for (int c = 0; c < lines.Length; c++)
                     {
                         if ((c == lines.Length - 1) && (lines[c] == string.Empty))
@@ -2149,7 +2140,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void btnApplyMaxLoadbalanceThreads_Click(object sender, EventArgs e)
     {
         var done = false;
-        var LoadBalanceThread = string.Empty;
+        var content = string.Empty;
         var value = 0;
 
         // tbPath can be empty when the registry lookup failed. In that case Directory.Exists is
@@ -2161,7 +2152,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 if (File.Exists(tbPath.Text + StringResolver.LookupString(1337857783)))
                 {
                     var reader = new StreamReader(tbPath.Text + StringResolver.LookupString(1337857783), Encoding.Default);
-                    LoadBalanceThread = reader.ReadToEnd();
+                    content = reader.ReadToEnd();
                     reader.Close();
 
                     // The whole entry, prefix plus number plus suffix, is matched so that bare
@@ -2176,28 +2167,27 @@ public sealed class MainForm : System.Windows.Forms.Form
                     // try finds nothing left to replace.
                     for (value = 500000; value <= 5000000; value += 50000)
                     {
-                        LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
+                        content = content.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
                     }
                     for (value = 150000; value <= 500000; value += 25000)
                     {
-                        LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
+                        content = content.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
                     }
                     for (value = 30000; value <= 150000; value += 2500)
                     {
-                        LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
+                        content = content.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
                     }
                     for (value = 20000; value <= 30000; value += 1000)
                     {
-                        LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
+                        content = content.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
                     }
                     for (value = 1000; value <= 20000; value += 500)
                     {
-                        LoadBalanceThread = LoadBalanceThread.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
+                        content = content.Replace(StringResolver.LookupString(1337856158) + value + StringResolver.LookupString(1337856224), newValue);
                     }
 
                     StreamWriter file = new StreamWriter(tbPath.Text + StringResolver.LookupString(1337857783), false, Encoding.Default);
-                    var text1 = LoadBalanceThread.Replace(StringResolver.LookupString(1337856151), StringResolver.LookupString(1337853047));
-                    var lines = text1.Split(new[] {'#'});
+                    var lines = content.Replace(StringResolver.LookupString(1337856151), StringResolver.LookupString(1337853047)).Split(new[] {'#'});
                     for (int c = 0; c < lines.Length; c++)
                     {
                         if ((c == lines.Length - 1) && (lines[c] == string.Empty))
