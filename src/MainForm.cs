@@ -65,7 +65,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.Button btnRestoreclubsFrFrmXml;
     private System.Windows.Forms.ListBox lbAdvert;
     private UiTranslator translator;
-    private ConfigFile _loader;
+    private ConfigFile settings;
 
     /// <summary>
     /// The three document folders are fixed once at construction. Handlers act on each one that
@@ -834,9 +834,9 @@ public sealed class MainForm : System.Windows.Forms.Form
                                          {
                                              LanguageID = 1031;
 
-                                             _loader.SetValue(StringResolver.LookupString(1337853332),
-                                                              LanguageID.ToString());
-                                             _loader.Save();
+                                             settings.SetValue(StringResolver.LookupString(1337853332),
+                                                               LanguageID.ToString());
+                                             settings.Save();
                                              translator =
                                                  new UiTranslator(
                                                      Environment.CurrentDirectory +
@@ -858,9 +858,9 @@ public sealed class MainForm : System.Windows.Forms.Form
         pbCurrentAmericanFlag.Click += delegate(object sender, EventArgs e)
                                            {
                                                LanguageID = 1033;
-                                               _loader.SetValue(StringResolver.LookupString(1337853332),
-                                                                LanguageID.ToString());
-                                               _loader.Save();
+                                               settings.SetValue(StringResolver.LookupString(1337853332),
+                                                                 LanguageID.ToString());
+                                               settings.Save();
                                                translator =
                                                    new UiTranslator(
                                                        Environment.CurrentDirectory +
@@ -1214,19 +1214,19 @@ public sealed class MainForm : System.Windows.Forms.Form
         // The game path comes from HKLM under two candidate keys. The second is tried only when
         // the first lookup throws, for example when the key or value is absent and the result is
         // null.
-        RegistryKey HKLM = Registry.LocalMachine;
+        RegistryKey key = Registry.LocalMachine;
         var value = string.Empty;
         try
         {
-            HKLM = Registry.LocalMachine.OpenSubKey(StringResolver.LookupString(1337854467));
-            value = HKLM.GetValue(StringResolver.LookupString(1337854590)).ToString();
+            key = Registry.LocalMachine.OpenSubKey(StringResolver.LookupString(1337854467));
+            value = key.GetValue(StringResolver.LookupString(1337854590)).ToString();
         }
         catch
         {
             try
             {
-                HKLM = Registry.LocalMachine.OpenSubKey(StringResolver.LookupString(1337854540));
-                value = HKLM.GetValue(StringResolver.LookupString(1337854590)).ToString();
+                key = Registry.LocalMachine.OpenSubKey(StringResolver.LookupString(1337854540));
+                value = key.GetValue(StringResolver.LookupString(1337854590)).ToString();
             }
             catch
             {
@@ -1252,29 +1252,29 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// </summary>
     public void LoadSettings()
     {
-        var LocalPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString();
+        var settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-        LocalPath = LocalPath + StringResolver.LookupString(1337853363) + AssemblyInfo.GetTitle();
+        settingsFolder = settingsFolder + StringResolver.LookupString(1337853363) + AssemblyInfo.GetTitle();
 
-        if (!Directory.Exists(LocalPath))
+        if (!Directory.Exists(settingsFolder))
         {
-            Directory.CreateDirectory(LocalPath);
+            Directory.CreateDirectory(settingsFolder);
         }
 
         // The shipped config is copied only the first time, so user changes such as the chosen
         // language survive restarts.
-        if (!File.Exists(LocalPath + StringResolver.LookupString(1337853315)))
-            File.Copy(Environment.CurrentDirectory + StringResolver.LookupString(1337853315), LocalPath + StringResolver.LookupString(1337853315), true);
+        if (!File.Exists(settingsFolder + StringResolver.LookupString(1337853315)))
+            File.Copy(Environment.CurrentDirectory + StringResolver.LookupString(1337853315), settingsFolder + StringResolver.LookupString(1337853315), true);
 
-        _loader = new ConfigFile(LocalPath + StringResolver.LookupString(1337853315));
+        settings = new ConfigFile(settingsFolder + StringResolver.LookupString(1337853315));
 
         // Entries from the shipped config are merged into the user copy, so keys added in a newer
         // shipped file become available.
-        _loader.MergeFrom(new ConfigFile(Environment.CurrentDirectory + StringResolver.LookupString(1337853315)), false);
+        settings.MergeFrom(new ConfigFile(Environment.CurrentDirectory + StringResolver.LookupString(1337853315)), false);
 
         // The stored language value must be an integer, because Int32.Parse throws on anything
         // else. It also forms the translation file name, for example 1033 or 1031.
-        LanguageID = Int32.Parse(_loader.GetValue(StringResolver.LookupString(1337853332)));
+        LanguageID = Int32.Parse(settings.GetValue(StringResolver.LookupString(1337853332)));
 
         // The translation file name is built from the language number, so each supported number
         // needs a matching file next to the program.
