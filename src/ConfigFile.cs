@@ -127,13 +127,13 @@ public sealed class ConfigFile
 	/// Iterates the specified <see cref="ConfigFile" /> using the specified <paramref name="remove" /> argument. Adds any missing values and removes any superfluous ones, optionally.
 	/// Designed for parsing version config files.
 	/// </summary>
-	/// <param name="ip">The <see cref="ConfigFile" /> that is to be iterated.</param>
+	/// <param name="source">The <see cref="ConfigFile" /> that is to be iterated.</param>
 	/// <param name="remove">Remove the <see cref="configSection" /> superflous values?. Useful for version config files.</param>
-	public void MergeFrom(ConfigFile ip, bool remove){
-		foreach(string sectionKey in ip.ConfigSection.Keys){
+	public void MergeFrom(ConfigFile source, bool remove){
+		foreach(string sectionKey in source.ConfigSection.Keys){
 		    // the key doesn't exist, handle it.
 		    if(!ConfigSection.ContainsKey(sectionKey)){
-		        AddEntry(sectionKey, ip.GetValue(sectionKey));
+		        AddEntry(sectionKey, source.GetValue(sectionKey));
 		    }
 		}
 		
@@ -147,19 +147,19 @@ public sealed class ConfigFile
 			foreach (string key in configSectionKeys)
 			{
 				// the key isn't in this INI file
-				if (!ip.ConfigSection.ContainsKey(key))
+				if (!source.ConfigSection.ContainsKey(key))
 				{
 					RemoveEntry(key);
 				}
 			}
 		}
 		
-		foreach(string customSectionKey in ip.CustomSection.Keys){
+		foreach(string customSectionKey in source.CustomSection.Keys){
 		    // the key doesn't exist, handle it.
 		    if(!CustomSection.ContainsKey(customSectionKey)){
-		        AddToCustomSection(customSectionKey, ip.GetDisabledValue(customSectionKey));
+		        AddToCustomSection(customSectionKey, source.GetDisabledValue(customSectionKey));
 		    } else { // the key exists...
-                    ReplaceInCustomSection(customSectionKey, ip.GetDisabledValue(customSectionKey));
+                    ReplaceInCustomSection(customSectionKey, source.GetDisabledValue(customSectionKey));
 		    }
 		}
 		
@@ -173,7 +173,7 @@ public sealed class ConfigFile
 			foreach (string key in customSectionKeys)
 			{
 				// the key isn't in this INI file
-				if (!ip.CustomSection.ContainsKey(key))
+				if (!source.CustomSection.ContainsKey(key))
 				{
 					RemoveDisabledEntry(key);
 				}
