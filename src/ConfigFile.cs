@@ -279,14 +279,14 @@ public sealed class ConfigFile
 
 
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), DebuggerNonUserCode]
-internal sealed class Resources2
+internal sealed class Resources
 {
 	
 	static ResourceManager resourceMan;
 	
 	static CultureInfo resourceCulture;
 	
-	internal Resources2()
+	internal Resources()
 	{
 	}
 	
@@ -294,7 +294,7 @@ internal sealed class Resources2
 	{
 		if (object.ReferenceEquals(resourceMan, null))
 		{
-			ResourceManager temp = new ResourceManager("FM11Additions.Resources", typeof(Resources2).Assembly);
+			ResourceManager temp = new ResourceManager("FM11Additions.Resources", typeof(Resources).Assembly);
 			resourceMan = temp;
 		}
 		return resourceMan;
@@ -310,7 +310,7 @@ internal sealed class Resources2
 		resourceCulture = value;
 	}
 	
-	internal static Bitmap GetFirstBitmap()
+	internal static Bitmap GetAutumnLeaf1()
 	{
 		object obj = GetResourceManager().GetObject("AutumnLeaf1", resourceCulture);
 		return (Bitmap)obj;
@@ -322,13 +322,13 @@ internal sealed class Resources2
 		return (Icon)obj;
 	}
 	
-	internal static Bitmap GetSecondBitmap()
+	internal static Bitmap GetNewUpdates()
 	{
 		object obj = GetResourceManager().GetObject("NewUpdates", resourceCulture);
 		return (Bitmap)obj;
 	}
 	
-	internal static Bitmap GetThirdBitmap()
+	internal static Bitmap GetNoNewUpdates()
 	{
 		object obj = GetResourceManager().GetObject("NoNewUpdates", resourceCulture);
 		return (Bitmap)obj;

@@ -824,7 +824,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         // 
         // pbCurrentGermanFlag
         // 
-        pbCurrentGermanFlag.BackgroundImage = Resources2.GetFirstBitmap();
+        pbCurrentGermanFlag.BackgroundImage = Resources.GetAutumnLeaf1();
         pbCurrentGermanFlag.Location = new System.Drawing.Point(35, 6);
         pbCurrentGermanFlag.Name = StringResolver.LookupString(1337854118);
         pbCurrentGermanFlag.Size = new System.Drawing.Size(16, 11);
@@ -849,7 +849,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         // 
         // pbCurrentAmericanFlag
         // 
-        pbCurrentAmericanFlag.BackgroundImage = Resources2.GetThirdBitmap();
+        pbCurrentAmericanFlag.BackgroundImage = Resources.GetNoNewUpdates();
         pbCurrentAmericanFlag.Location = new System.Drawing.Point(57, 6);
         pbCurrentAmericanFlag.Name = StringResolver.LookupString(1337854120);
         pbCurrentAmericanFlag.Size = new System.Drawing.Size(16, 11);
@@ -1139,7 +1139,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        BackgroundImage = Resources2.GetSecondBitmap();
+        BackgroundImage = Resources.GetNewUpdates();
         ClientSize = new System.Drawing.Size(693, 509);
         Controls.Add(lbAdvert);
         Controls.Add(btnRestoreclubsFrFrmXml);
